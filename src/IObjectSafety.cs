@@ -8,7 +8,7 @@ namespace RFIDReader
     /// The IUnknown layout and PreserveSig let the hosting browser call these methods directly.
     /// </summary>
     [ComImport]
-    [Guid("1D9AD540-F2C9-4368-8697-C4AAFCCE9C55")]
+    [Guid("CB5BDC81-93C1-11CF-8F20-00805F2CD064")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IObjectSafety
     {

@@ -6,8 +6,14 @@ namespace RFIDReader
     /// Wraps a native card reader library. Each read opens the serial port, requests a card, runs
     /// anticollision and closes the port, so no port state is kept between reads.
     /// </summary>
-    public class ReadRfid
+    public class ReadRfid : IObjectSafety
     {
+        private const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 1;
+        private const int INTERFACESAFE_FOR_UNTRUSTED_DATA = 2;
+        private const int supportedOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
+
+        private int enabledOptions = 0;
+
         [DllImport("MasterRD.dll")]
         private static extern int rf_init_com(int port, int baud);
 
@@ -30,6 +36,18 @@ namespace RFIDReader
                 // Every access performs a fresh hardware read.
                 return getCardNum();
             }
+        }
+
+        // The control is safe on every interface, so riid goes unused.
+        public void GetInterfacceSafyOptions(int riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
+        {
+            pdwSupportedOptions = supportedOptions;
+            pdwEnabledOptions = enabledOptions;
+        }
+
+        public void SetInterfaceSafetyOptions(int riid, int dwOptionsSetMask, int dwEnabledOptions)
+        {
+            enabledOptions = (enabledOptions & ~dwOptionsSetMask | dwEnabledOptions & dwOptionsSetMask) & supportedOptions;
         }
 
         private string getCardNum()
