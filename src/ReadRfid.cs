@@ -74,16 +74,14 @@ namespace RFIDReader
                 num = 0;
                 while (num < pRLength)
                 {
-                   // Bytes are not zero-padded, so a byte below 0x10 adds one hex digit and the
-                   // string length varies.
-                   str = str +System.Convert.ToString(long.Parse(bytes[num].ToString()),16).ToUpper();
+                   str = str +System.Convert.ToString(long.Parse(bytes[num].ToString()),16).PadLeft(2, '0').ToUpper();
                     num++;
                 }
 
                 rf_ClosePort();
 
-                // Four zero bytes give "0000", treated as no card.
-                if (str=="0000")
+                // Four zero bytes give "00000000", treated as no card.
+                if (str=="00000000")
                 {
                     throw new System.Exception();
                 }
