@@ -12,9 +12,9 @@ namespace RFIDReader
             ReadRfid reader = new ReadRfid();
             IObjectSafety safety = reader;
             int supported, enabled;
-            safety.GetInterfacceSafyOptions(0, out supported, out enabled);
+            safety.GetInterfaceSafetyOptions(0, out supported, out enabled);
             safety.SetInterfaceSafetyOptions(0, supported, supported);
-            safety.GetInterfacceSafyOptions(0, out supported, out enabled);
+            safety.GetInterfaceSafetyOptions(0, out supported, out enabled);
             Console.WriteLine("Safety options supported: " + supported + ", enabled: " + enabled);
             string cardNum = reader.CardNum;
             Console.WriteLine(cardNum == "" ? "No card on the reader" : cardNum);

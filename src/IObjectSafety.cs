@@ -16,7 +16,7 @@ namespace RFIDReader
         /// Member names and their order form the COM vtable contract.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig)]
-        void GetInterfacceSafyOptions(int riid, out int pdwSupportedOptions, out int pdwEnabledOptions);
+        void GetInterfaceSafetyOptions(int riid, out int pdwSupportedOptions, out int pdwEnabledOptions);
 
         [MethodImpl(MethodImplOptions.PreserveSig)]
         void SetInterfaceSafetyOptions(int riid, int dwOptionsSetMask, int dwEnabledOptions);

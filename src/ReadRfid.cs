@@ -39,7 +39,7 @@ namespace RFIDReader
         }
 
         // The control is safe on every interface, so riid goes unused.
-        public void GetInterfacceSafyOptions(int riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
+        public void GetInterfaceSafetyOptions(int riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
         {
             pdwSupportedOptions = supportedOptions;
             pdwEnabledOptions = enabledOptions;

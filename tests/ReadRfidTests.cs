@@ -19,14 +19,14 @@ namespace RFIDReader
         {
             IObjectSafety safety = new ReadRfid();
             int supported, enabled;
-            safety.GetInterfacceSafyOptions(0, out supported, out enabled);
+            safety.GetInterfaceSafetyOptions(0, out supported, out enabled);
             Assert.Equal(3, supported);
             Assert.Equal(0, enabled);
             safety.SetInterfaceSafetyOptions(0, 1, 1);
-            safety.GetInterfacceSafyOptions(0, out supported, out enabled);
+            safety.GetInterfaceSafetyOptions(0, out supported, out enabled);
             Assert.Equal(1, enabled);
             safety.SetInterfaceSafetyOptions(0, -1, -1);
-            safety.GetInterfacceSafyOptions(0, out supported, out enabled);
+            safety.GetInterfaceSafetyOptions(0, out supported, out enabled);
             Assert.Equal(3, enabled);
         }
     }
