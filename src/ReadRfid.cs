@@ -74,7 +74,7 @@ namespace RFIDReader
                 num = 0;
                 while (num < pRLength)
                 {
-                   str = str +System.Convert.ToString(long.Parse(bytes[num].ToString()),16).PadLeft(2, '0').ToUpper();
+                   str = str + bytes[num].ToString("X2");
                     num++;
                 }
 
